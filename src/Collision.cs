@@ -1,0 +1,17 @@
+using NUnit.Framework;
+
+namespace _dorriro
+{
+	[TestFixtureAttribute] public class Collision
+	{
+		[TestAttribute] public void Collide()
+		{
+			// Objects at (50,50) and (100,100) are expected not to collide.
+			GameEngine p = new GameEngine();
+			Bomberman b = new Bomberman(50, 50);
+			Monster m = new Monster(100, 100);
+			bool a = p.isCollide(b, m);
+			Assert.AreEqual(a, false);
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace _dorriro
+{
+	/// <summary>
+	/// Wall that the hero pushes and that a bullet destroys.
+	/// </summary>
+	public class SoftWall : SoftObstacle // SoftWall as SoftObstacle
+    {
+        public override void draw( PaintEventArgs e )
+        {
+            e.Graphics.DrawImage( image, bound.X, bound.Y );
+        }
+
+
+        #region Collide
+        public override void collide( Hero h )
+        {
+            // Pushed one cell in the hero's direction. Nothing here checks that the target cell is
+            // free; a hard obstacle there removes this wall.
+            switch ( h.getDirection() )
+            {
+                case 1:
+                    bound.Y += 40;
+                    break;
+                case 2:
+                    bound.Y -= 40;
+                    break;
+                case 3:
+                    bound.X += 40;
+                    break;
+                case 4:
+                    bound.X -= 40;
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        public override void collide( Alien a )
+        {
+        }
+
+        public override void collide( Bullet bt )
+        {
+            // The bullet and the soft wall destroy each other.
+            removed = 5;
+            bt.setState( 5 );
+        }
+
+        public override void collide( HardObstacle ho )
+        {
+            removed = 5;
+        }
+
+        public override void collide( SoftObstacle so )
+        {
+        }
+        #endregion
+    } // end SoftWall
+}

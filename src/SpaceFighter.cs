@@ -1,0 +1,50 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace _dorriro
+{
+    /// <summary>
+    /// Hero of the shooter variant; it draws like Bomberman and hands every collision back to the
+    /// other piece.
+    /// </summary>
+    public class SpaceFighter : Hero   //Spaceship as Hero
+    {
+        public override void draw( PaintEventArgs e ){
+            // The dying image takes precedence over direction.
+            if ( removed == 5 )
+                current = imageDie;
+            else if ( direction == 1 )
+                current = imageRear;
+            else if ( direction == 2 )
+                current = imageFront;
+            else if ( direction == 3 )
+                current = imageLeft;
+            else if ( direction == 4 )
+                current = imageRight;
+
+            e.Graphics.DrawImage( current, bound.X, bound.Y );
+
+        }
+
+        public override void collide( Alien a )
+        {
+            a.collide( this );
+        }
+
+        public override void collide( Bullet bt )
+        {
+            bt.collide( this );
+        }
+
+        public override void collide( HardObstacle ho )
+        {
+            ho.collide( this );
+        }
+
+        public override void collide( SoftObstacle so )
+        {
+            so.collide( this );
+        }
+
+    }//end Hero
+}

@@ -1,0 +1,53 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+
+namespace _dorriro
+{
+	/// <summary>
+	/// Shooter bullet that only flies upward, whatever its direction.
+	/// </summary>
+	public class SpaceFighterBullet : Bullet
+	{
+		public override void draw( PaintEventArgs e )
+		{
+		    current = imageUp;
+			e.Graphics.DrawImage( current, bound.X, bound.Y );
+		}
+
+        public override void update()
+        {
+            bound.Y -= 10;
+            // Removed once it is fully above the screen, taking a 40-pixel sprite height.
+            if ( bound.Y < -40 )
+                removed = 5;
+        }
+
+		#region Collide
+        public override void collide( Hero h )
+        {
+        }
+
+        public override void collide( Alien a )
+        {
+            // The bullet and the alien it hits are both marked removed.
+            removed = 5;
+            a.setState(5);
+        }
+
+		public override void collide( Bullet bt )
+		{
+		}
+
+		public override void collide( HardObstacle ho )
+		{
+            ho.collide( this );
+		}
+
+        public override void collide( SoftObstacle so )
+        {
+            so.collide( this );
+        }
+        #endregion
+    } // end SBullet
+}
