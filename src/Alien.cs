@@ -22,6 +22,8 @@ namespace _dorriro
 
         protected Alien()
         {
+            random = new Random();
+            count++;
         }
 
         public override void collisionDetected( Block b )

@@ -19,6 +19,13 @@ namespace _dorriro{
 		protected int direction;
 		protected int removed = 0;
 
+		/// <summary>
+		/// Loads a picture from images/ beside the program, whatever the working directory.
+		/// </summary>
+		protected static Image loadImage(string name){
+			return Image.FromFile(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images", name));
+		}
+
 		public virtual void draw(PaintEventArgs e){}
 		public virtual void update(){}
 		

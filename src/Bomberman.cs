@@ -9,6 +9,14 @@ namespace _dorriro
 	/// </summary>
 	public class Bomberman : Hero  //Bomberman as Hero
 	{
+        public Bomberman( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            imageFront = imageRear = imageLeft = imageRight = loadImage( "bomberman.png" );
+            imageDie = loadImage( "bomberman_die.png" );
+            current = imageFront;
+        }
+
         public override void draw( PaintEventArgs e ){
             // A removed state of 5 takes precedence over direction; directions 1 to 4 map to rear,
             // front, left and right images.

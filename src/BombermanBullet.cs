@@ -6,6 +6,13 @@ namespace _dorriro
 {
     public class BombermanBullet : Bullet    //	BombermanBullet as Bullet
     {
+        public BombermanBullet( int X, int Y, int dir )
+        {
+            setPos( X, Y, 40, 40 );
+            direction = dir;
+            imageUp = imageDown = imageLeft = imageRight = loadImage( "bombermanbullet.png" );
+            current = imageUp;
+        }
 
         public override void draw( PaintEventArgs e )
         {

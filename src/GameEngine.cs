@@ -23,6 +23,21 @@ namespace _dorriro{
 		
 	    public GameEngine(){
 		}
+
+		/// <summary>
+		/// The game window: hides the menu and repaints every interval milliseconds, each repaint
+		/// one step of the game.
+		/// </summary>
+		protected GameEngine(Entry entry, ArrayList maze, int interval){
+			this.entry = entry;
+			this.maze = maze;
+			InitializeComponent();
+			entry.Visible = false;
+			timer = new Timer(components);
+			timer.Interval = interval;
+			timer.Tick += new System.EventHandler(Timer_Click);
+			timer.Start();
+		}
 		
 		/// <summary>
 		/// Clean up any resources being used.
@@ -101,6 +116,14 @@ namespace _dorriro{
 			}
 		}
 		
+		protected override void OnPaint(PaintEventArgs e){
+			UpdateBlock();
+			UpdateGame();
+			foreach( Block b in maze )
+				b.draw(e);
+			base.OnPaint(e);
+		}
+
 		protected void Timer_Click(object sender, System.EventArgs e){
 			// Turns on double buffering, then invalidates so the form repaints on every tick.
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint|ControlStyles.DoubleBuffer|ControlStyles.UserPaint,true);

@@ -9,6 +9,12 @@ namespace _dorriro
 	/// </summary>
 	public class HardMeteorite : HardObstacle // HardMeteorite as HardObstacle
     {
+        public HardMeteorite( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            image = loadImage( "hardmeteorite.png" );
+        }
+
         public override void draw( PaintEventArgs e )
         {
             e.Graphics.DrawImage( image, bound.X, bound.Y );

@@ -8,6 +8,12 @@ namespace _dorriro
     /// </summary>
     public class HardWall : HardObstacle  //HardWall as HardObstacle
     {
+        public HardWall( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            image = loadImage( "hardwall.png" );
+        }
+
         public override void draw( PaintEventArgs e )
         {
             e.Graphics.DrawImage( image, bound.X, bound.Y );

@@ -8,6 +8,12 @@ namespace _dorriro
 	/// </summary>
 	public class Monster : Alien
     {
+        public Monster( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            image = loadImage( "monster.png" );
+        }
+
         public override void update()
         {
             // Five outcomes, with roughly equal odds: stay, up, down, left, right.

@@ -6,6 +6,12 @@ namespace _dorriro
 {
 	public class SoftMeteorite: SoftObstacle
 	{
+		public SoftMeteorite(int X, int Y)
+		{
+			setPos(X, Y, 40, 40);
+			image = loadImage("softmeteorite.png");
+		}
+
 		public override void  draw(PaintEventArgs e)
 		{
 			e.Graphics.DrawImage(image, bound.X, bound.Y);

@@ -8,6 +8,12 @@ namespace _dorriro
 	/// </summary>
 	public class SoftWall : SoftObstacle // SoftWall as SoftObstacle
     {
+        public SoftWall( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            image = loadImage( "softwall.png" );
+        }
+
         public override void draw( PaintEventArgs e )
         {
             e.Graphics.DrawImage( image, bound.X, bound.Y );

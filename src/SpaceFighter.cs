@@ -9,6 +9,14 @@ namespace _dorriro
     /// </summary>
     public class SpaceFighter : Hero   //Spaceship as Hero
     {
+        public SpaceFighter( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            imageFront = imageRear = imageLeft = imageRight = loadImage( "spacefighter.png" );
+            imageDie = loadImage( "spacefighter_die.png" );
+            current = imageFront;
+        }
+
         public override void draw( PaintEventArgs e ){
             // The dying image takes precedence over direction.
             if ( removed == 5 )

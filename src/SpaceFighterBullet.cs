@@ -9,6 +9,13 @@ namespace _dorriro
 	/// </summary>
 	public class SpaceFighterBullet : Bullet
 	{
+		public SpaceFighterBullet( int X, int Y, int dir )
+		{
+			setPos( X, Y, 40, 40 );
+			direction = dir;
+			current = imageUp = loadImage( "spacefighterbullet.png" );
+		}
+
 		public override void draw( PaintEventArgs e )
 		{
 		    current = imageUp;

@@ -9,6 +9,12 @@ namespace _dorriro
 	/// </summary>
 	public class UFO : Alien  //UFO as Alien
     {
+        public UFO( int X, int Y )
+        {
+            setPos( X, Y, 40, 40 );
+            image = loadImage( "ufo.png" );
+        }
+
         public override void update()
         {
             switch ( random.Next() % 5 )
