@@ -15,6 +15,9 @@ namespace _dorriro{
 		protected Timer timer;
 		
 		public int score = 0;
+		// Set by an arrow key and cleared by the next step, so the hero moves one cell a step and
+		// that step's collisions see every move.
+		protected bool moved = false;
 
 		/// <summary>
 		/// Required designer variable.
@@ -91,6 +94,24 @@ namespace _dorriro{
 			}
 		}
 		
+		/// <summary>
+		/// Takes every removed block out of the maze but the hero, which stays to be drawn dying;
+		/// each alien taken out counts towards the next wave and the score.
+		/// </summary>
+		protected virtual void RemoveBlock(){
+			for( int i = maze.Count - 1; i >= 0; i-- ){
+				Block b = (Block)maze[i];
+				if( b.getState() == Block.Removed && !(b is Hero) ){
+					maze.RemoveAt(i);
+					if( b is Alien ){
+						Alien.count--;
+						score++;
+					}
+				}
+			}
+			label1.Text = "Score: " + score;
+		}
+
 		protected virtual void UpdateGame(){
 			// A new wave starts only when no aliens remain, and each wave has one more alien, up
 			// to 10.
@@ -116,12 +137,66 @@ namespace _dorriro{
 			}
 		}
 		
+		/// <summary>
+		/// Each repaint is one step of the game, unless it is paused or over. The hero is the
+		/// first block of the maze.
+		/// </summary>
 		protected override void OnPaint(PaintEventArgs e){
-			UpdateBlock();
-			UpdateGame();
+			if( timer.Enabled ){
+				UpdateBlock();
+				RemoveBlock();
+				UpdateGame();
+				moved = false;
+				if( ((Block)maze[0]).getState() == Block.Removed ){
+					timer.Stop();
+					label3.Text = "Game Over";
+				}
+			}
 			foreach( Block b in maze )
 				b.draw(e);
 			base.OnPaint(e);
+		}
+
+		/// <summary>
+		/// Enter pauses and resumes, Space fires and the arrow keys move the hero one cell inside
+		/// the field. Once the hero is dead no key acts.
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e){
+			Hero hero = (Hero)maze[0];
+			if( hero.getState() == Block.Removed )
+				return;
+			if( e.KeyCode == Keys.Enter )
+				timer.Enabled = !timer.Enabled;
+			if( !timer.Enabled )
+				return;
+			int X, Y;
+			hero.getPos(out X, out Y);
+			if( e.KeyCode == Keys.Space )
+				maze.Add(entry.getGame().getFactory().createBullet(X, Y, hero.getDirection()));
+			if( moved )
+				return;
+			switch( e.KeyCode ){
+				case Keys.Up:
+					hero.setDirection(Block.Up);
+					Y -= 40;
+					break;
+				case Keys.Down:
+					hero.setDirection(Block.Down);
+					Y += 40;
+					break;
+				case Keys.Left:
+					hero.setDirection(Block.Left);
+					X -= 40;
+					break;
+				case Keys.Right:
+					hero.setDirection(Block.Right);
+					X += 40;
+					break;
+				default:
+					return;
+			}
+			hero.setPos(Math.Min(560, Math.Max(0, X)), Math.Min(560, Math.Max(0, Y)), 40, 40);
+			moved = true;
 		}
 
 		protected void Timer_Click(object sender, System.EventArgs e){

@@ -28,16 +28,16 @@ namespace _dorriro
             switch ( h.getDirection() )
             {
                 case 1:
-                    bound.Y += 40;
-                    break;
-                case 2:
                     bound.Y -= 40;
                     break;
+                case 2:
+                    bound.Y += 40;
+                    break;
                 case 3:
-                    bound.X += 40;
+                    bound.X -= 40;
                     break;
                 case 4:
-                    bound.X -= 40;
+                    bound.X += 40;
                     break;
                 default:
                     break;

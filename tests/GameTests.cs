@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,6 +41,39 @@ namespace _dorriro
 		ArrayList Maze()
 		{
 			return (ArrayList)typeof(GameEngine).GetField("maze", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(engine);
+		}
+
+		void Key(Keys key)
+		{
+			typeof(GameEngine).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(engine, new object[] { new KeyEventArgs(key) });
+		}
+
+		/// <summary>
+		/// A repaint, which is one step of the game.
+		/// </summary>
+		void Step()
+		{
+			engine.Refresh();
+		}
+
+		/// <summary>
+		/// A random that always says 0, so a monster that has it stands still.
+		/// </summary>
+		class Still : Random
+		{
+			public override int Next() { return 0; }
+		}
+
+		Alien StillAlien(int X, int Y)
+		{
+			foreach (Block b in Maze())
+				if (b is Alien)
+				{
+					typeof(Alien).GetField("random", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(b, new Still());
+					b.setPos(X, Y, 40, 40);
+					return (Alien)b;
+				}
+			return null;
 		}
 
 		static int[] Pos(Block b)
@@ -91,6 +125,93 @@ namespace _dorriro
 			Assert.AreEqual(0, maze.Count);
 			Assert.IsTrue(entry.Visible);
 			Assert.IsInstanceOf<GameEngine2>(Start("game2"));
+		}
+
+		[Test] public void ArrowsMoveTheHeroOneCellAndHardWallsPutItBack()
+		{
+			Start("game1");
+			StillAlien(240, 240);
+			Hero hero = (Hero)Maze()[0];
+			Key(Keys.Up);
+			Key(Keys.Up);
+			Assert.AreEqual(new int[] { 560, 520 }, Pos(hero), "one cell a step");
+			Step();
+			Key(Keys.Right);
+			Assert.AreEqual(new int[] { 560, 520 }, Pos(hero), "the field's edge");
+			Step();
+			Key(Keys.Left);
+			Assert.AreEqual(new int[] { 520, 520 }, Pos(hero));
+			Step();
+			Assert.AreEqual(new int[] { 560, 520 }, Pos(hero), "the hard wall at 520,520");
+		}
+
+		[Test] public void SpaceFiresAShotThatFliesUp()
+		{
+			Start("game2");
+			ArrayList maze = Maze();
+			int count = maze.Count;
+			Key(Keys.Space);
+			Assert.AreEqual(count + 1, maze.Count);
+			Bullet shot = (Bullet)maze[count];
+			Assert.IsInstanceOf<SpaceFighterBullet>(shot);
+			Step();
+			Assert.AreEqual(new int[] { 280, 470 }, Pos(shot));
+		}
+
+		[Test] public void EnterPausesAndResumes()
+		{
+			Start("game2");
+			Block rock = null;
+			foreach (Block b in Maze())
+				if (b is HardObstacle || b is SoftObstacle)
+					rock = b;
+			int[] before = Pos(rock);
+			Key(Keys.Enter);
+			Key(Keys.Up);
+			Step();
+			Assert.AreEqual(before, Pos(rock));
+			Assert.AreEqual(new int[] { 280, 480 }, Pos((Hero)Maze()[0]));
+			Key(Keys.Enter);
+			Step();
+			Assert.AreNotEqual(before, Pos(rock));
+		}
+
+		[Test] public void AShotKillsAnAlienAndTheNextWaveIsLarger()
+		{
+			Start("game1");
+			Alien monster = StillAlien(560, 480);
+			Key(Keys.Up);
+			Step();
+			Key(Keys.Space);
+			Step();
+			Assert.AreEqual(1, engine.score);
+			Assert.IsFalse(Maze().Contains(monster));
+			foreach (Block b in Maze())
+				Assert.IsFalse(b is Bullet);
+			Assert.AreEqual(2, Alien.count);
+		}
+
+		[Test] public void TheHerosDeathEndsTheGame()
+		{
+			Start("game2");
+			StillAlien(280, 480);
+			Step();
+			Hero hero = (Hero)Maze()[0];
+			Assert.AreEqual(Block.Removed, hero.getState());
+			Assert.AreEqual("Game Over", engine.label3.Text);
+			Block rock = null;
+			foreach (Block b in Maze())
+				if (b is HardObstacle || b is SoftObstacle)
+					rock = b;
+			int[] before = Pos(rock);
+			int count = Maze().Count;
+			Key(Keys.Space);
+			Key(Keys.Enter);
+			Key(Keys.Up);
+			Step();
+			Assert.AreEqual(before, Pos(rock));
+			Assert.AreEqual(count, Maze().Count);
+			Assert.AreEqual(new int[] { 280, 480 }, Pos(hero));
 		}
 	}
 }
