@@ -76,6 +76,17 @@ namespace _dorriro
 			return null;
 		}
 
+		/// <summary>
+		/// A meteorite of Game2, which falls a little every step.
+		/// </summary>
+		Block Rock()
+		{
+			foreach (Block b in Maze())
+				if (b is HardObstacle || b is SoftObstacle)
+					return b;
+			return null;
+		}
+
 		static int[] Pos(Block b)
 		{
 			int X, Y;
@@ -161,10 +172,7 @@ namespace _dorriro
 		[Test] public void EnterPausesAndResumes()
 		{
 			Start("game2");
-			Block rock = null;
-			foreach (Block b in Maze())
-				if (b is HardObstacle || b is SoftObstacle)
-					rock = b;
+			Block rock = Rock();
 			int[] before = Pos(rock);
 			Key(Keys.Enter);
 			Key(Keys.Up);
@@ -199,10 +207,7 @@ namespace _dorriro
 			Hero hero = (Hero)Maze()[0];
 			Assert.AreEqual(Block.Removed, hero.getState());
 			Assert.AreEqual("Game Over", engine.label3.Text);
-			Block rock = null;
-			foreach (Block b in Maze())
-				if (b is HardObstacle || b is SoftObstacle)
-					rock = b;
+			Block rock = Rock();
 			int[] before = Pos(rock);
 			int count = Maze().Count;
 			Key(Keys.Space);
