@@ -19,11 +19,16 @@ namespace _dorriro{
 		protected int direction;
 		protected int removed = 0;
 
+		private static System.Collections.Hashtable images = new System.Collections.Hashtable();
+
 		/// <summary>
-		/// Loads a picture from images/ beside the program, whatever the working directory.
+		/// Loads a picture from images/ beside the program, whatever the working directory, once:
+		/// every piece of a kind draws the same picture.
 		/// </summary>
 		protected static Image loadImage(string name){
-			return Image.FromFile(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images", name));
+			if( !images.Contains(name) )
+				images[name] = Image.FromFile(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images", name));
+			return (Image)images[name];
 		}
 
 		public virtual void draw(PaintEventArgs e){}
