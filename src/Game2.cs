@@ -27,6 +27,7 @@ namespace _dorriro
 			SoftObstacle so;
 
 			Random rm = new Random();
+			bool[,] hard = new bool[15,15];
 			
             // Static alien counters are reset so a new maze starts at one alien and none counted.
             Alien.total = 1;
@@ -49,6 +50,7 @@ namespace _dorriro
 					{
 						ho = factory.createHardObstacle(i*40, j*40);
 						maze.Add(ho);
+						hard[i,j] = true;
 					}
 					
 					if  (d>0.7)
@@ -62,9 +64,9 @@ namespace _dorriro
 			int num = rm.Next();
 			int x,y;
 			x=num%15;y=(num/15)%15;
-			// Redraws while the alien would land on a cell where both coordinates are 1 mod 3, or
-			// on row or column 14.
-			while (x%3==1 && y % 3 ==1 || x==14 || y==14)
+			// Redraws while the alien would land on a hard obstacle or in the cells kept clear
+			// around the hero.
+			while (hard[x,y] || x>=6 && x<=8 && y>=9 && y<=13)
 			{
 				num = rm.Next();
 				x=num%15;y=(num/15)%15;

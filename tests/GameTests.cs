@@ -126,6 +126,18 @@ namespace _dorriro
 					Assert.IsFalse(p[0] >= 240 && p[0] <= 320 && p[1] >= 360 && p[1] <= 520, "obstacle at " + p[0] + "," + p[1]);
 			}
 			Assert.AreEqual(1, Alien.count);
+			// Fields made as the menu makes them never start the alien on a hard meteorite or
+			// beside the fighter.
+			for (int n = 0; n < 300; n++)
+			{
+				MazeFactory factory = new FighterFactory();
+				maze = factory.createGame().createMaze(factory);
+				int[] a = Pos((Alien)maze[maze.Count - 1]);
+				Assert.IsFalse(a[0] >= 240 && a[0] <= 320 && a[1] >= 360 && a[1] <= 520, "alien at " + a[0] + "," + a[1]);
+				foreach (Block b in maze)
+					if (b is HardObstacle)
+						Assert.AreNotEqual(a, Pos(b), "alien on a hard meteorite");
+			}
 		}
 
 		[Test] public void ClosingTheGameShowsTheMenu()
