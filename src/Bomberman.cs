@@ -18,17 +18,17 @@ namespace _dorriro
         }
 
         public override void draw( PaintEventArgs e ){
-            // A removed state of 5 takes precedence over direction; directions 1 to 4 map to rear,
-            // front, left and right images.
-            if ( removed == 5 )
+            // The Removed state takes precedence over direction; Up, Down, Left and Right map to
+            // rear, front, left and right images.
+            if ( removed == Removed )
                 current = imageDie;
-            else if ( direction == 1 )
+            else if ( direction == Up )
                 current = imageRear;
-            else if ( direction == 2 )
+            else if ( direction == Down )
                 current = imageFront;
-            else if ( direction == 3 )
+            else if ( direction == Left )
                 current = imageLeft;
-            else if ( direction == 4 )
+            else if ( direction == Right )
                 current = imageRight;
             e.Graphics.DrawImage( current, bound.X, bound.Y );
         }

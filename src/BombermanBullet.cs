@@ -16,14 +16,13 @@ namespace _dorriro
 
         public override void draw( PaintEventArgs e )
         {
-            // Direction codes: 1 up, 2 down, 3 left, 4 right.
-            if ( direction == 2 )
+            if ( direction == Down )
                 current = imageDown;
-            else if ( direction == 1 )
+            else if ( direction == Up )
                 current = imageUp;
-            else if ( direction == 3 )
+            else if ( direction == Left )
                 current = imageLeft;
-            else if ( direction == 4 )
+            else if ( direction == Right )
                 current = imageRight;
             e.Graphics.DrawImage( current, bound.X, bound.Y );
         }
@@ -34,33 +33,33 @@ namespace _dorriro
             // 0 to 560 grid.
             switch ( direction )
             {
-                case 1:
+                case Up:
                     bound.Y -= 40;
                     if ( bound.Y < 0 )
-                        removed = 5;
+                        removed = Removed;
                     break;
-                case 2:
+                case Down:
                     bound.Y += 40;
                     if ( bound.Y > 560 )
                     {
                         // Parked far off the grid at 900 so that it overlaps nothing before it is
                         // taken away.
                         bound.Y = 900;
-                        removed = 5;
+                        removed = Removed;
                     }
                     break;
-                case 3:
+                case Left:
                     bound.X -= 40;
                     if ( bound.X < 0 )
-                        removed = 5;
+                        removed = Removed;
                     break;
-                case 4:
+                case Right:
                     bound.X += 40;
                     if ( bound.X > 560)
                     {
                         // Parked off the grid for the same reason as the downward case.
                         bound.X =900;
-                        removed = 5;
+                        removed = Removed;
                     }
                     break;
                 default:
@@ -76,14 +75,14 @@ namespace _dorriro
         public override void collide( Alien a )
         {
             // Both the bullet and the monster it hits are marked removed.
-            removed = 5;
-            a.setState( 5 );
+            removed = Removed;
+            a.setState( Removed );
         }
 
         public override void collide( Bullet bt )
         {
-            removed = 5;
-            bt.setState( 5 );
+            removed = Removed;
+            bt.setState( Removed );
         }
 
         public override void collide( HardObstacle ho )

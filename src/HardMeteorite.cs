@@ -34,7 +34,7 @@ namespace _dorriro
         public override void collide( Hero h )
         {
             // Any contact with the fighter kills it; the meteorite itself stays.
-            h.setState(5);
+            h.setState(Removed);
         }
 
         public override void collide( Alien a )
@@ -44,7 +44,7 @@ namespace _dorriro
         public override void collide( Bullet bt )
         {
             // Meteorites absorb bullets without being destroyed.
-            bt.setState(5);
+            bt.setState(Removed);
         }
 
         public override void collide( HardObstacle ho )

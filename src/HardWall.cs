@@ -24,22 +24,22 @@ namespace _dorriro
         public override void collide( Hero h )
         {
             // Undoes the hero's last 40-pixel step by moving it one cell against its direction,
-            // for example moving up (1) at Y 200 puts it back at Y 240.
+            // for example moving Up at Y 200 puts it back at Y 240.
             int dir = h.getDirection();
             int X, Y;
             h.getPos( out X, out Y );
             switch ( dir )
             {
-                case 1:
+                case Up:
                     h.setPos( X, Y + 40, 40, 40 );
                     break;
-                case 2:
+                case Down:
                     h.setPos( X, Y - 40, 40, 40 );
                     break;
-                case 3:
+                case Left:
                     h.setPos( X + 40, Y, 40, 40 );
                     break;
-                case 4:
+                case Right:
                     h.setPos( X - 40, Y, 40, 40 );
                     break;
             }
@@ -52,7 +52,7 @@ namespace _dorriro
         public override void collide( Bullet bt )
         {
             // The bullet is removed; the wall is not.
-            bt.setState( 5 );
+            bt.setState( Removed );
         }
 
         public override void collide( HardObstacle ho )

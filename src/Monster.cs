@@ -52,8 +52,8 @@ namespace _dorriro
         #region Collide
         public override void collide( Hero h )
         {
-            // Touching a monster puts the hero in state 5, the state drawn as the dying image.
-            h.setState(5);
+            // Touching a monster puts the hero in the Removed state, drawn as the dying image.
+            h.setState(Removed);
         }
 
         public override void collide( Alien a )

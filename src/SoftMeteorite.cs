@@ -29,23 +29,23 @@ namespace _dorriro
 		}
 		
 		/// <summary>
-		/// Pushed 40 (one cell) along the hero's direction; directions other than 1 to 4 leave it
-		/// in place.
+		/// Pushed 40 (one cell) along the hero's direction; Stationary leaves it in
+		/// place.
 		/// </summary>
 		public override void  collide(Hero h)
 		{
 			switch (h.getDirection())
 			{
-				case 1:  bound.Y -= 40;
+				case Up:  bound.Y -= 40;
 				break;
 				
-				case 2:  bound.Y += 40;
+				case Down:  bound.Y += 40;
 				break;
 				
-				case 3:  bound.X -= 40;
+				case Left:  bound.X -= 40;
 				break;
 				
-				case 4:  bound.X += 40;
+				case Right:  bound.X += 40;
 				break;
 				}
 		}
@@ -56,12 +56,12 @@ namespace _dorriro
 		}
 		
 		/// <summary>
-		/// A bullet hit marks both this meteorite and the bullet with state 5.
+		/// A bullet hit marks both this meteorite and the bullet Removed.
 		/// </summary>
 		public override void  collide(Bullet bt)
 		{
-			this.removed = 5;
-			bt.setState(5);
+			this.removed = Removed;
+			bt.setState(Removed);
 		}
 		
 		public override void  collide(HardObstacle ho)

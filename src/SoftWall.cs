@@ -27,16 +27,16 @@ namespace _dorriro
             // free; a hard obstacle there removes this wall.
             switch ( h.getDirection() )
             {
-                case 1:
+                case Up:
                     bound.Y -= 40;
                     break;
-                case 2:
+                case Down:
                     bound.Y += 40;
                     break;
-                case 3:
+                case Left:
                     bound.X -= 40;
                     break;
-                case 4:
+                case Right:
                     bound.X += 40;
                     break;
                 default:
@@ -51,13 +51,13 @@ namespace _dorriro
         public override void collide( Bullet bt )
         {
             // The bullet and the soft wall destroy each other.
-            removed = 5;
-            bt.setState( 5 );
+            removed = Removed;
+            bt.setState( Removed );
         }
 
         public override void collide( HardObstacle ho )
         {
-            removed = 5;
+            removed = Removed;
         }
 
         public override void collide( SoftObstacle so )

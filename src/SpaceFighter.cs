@@ -19,15 +19,15 @@ namespace _dorriro
 
         public override void draw( PaintEventArgs e ){
             // The dying image takes precedence over direction.
-            if ( removed == 5 )
+            if ( removed == Removed )
                 current = imageDie;
-            else if ( direction == 1 )
+            else if ( direction == Up )
                 current = imageRear;
-            else if ( direction == 2 )
+            else if ( direction == Down )
                 current = imageFront;
-            else if ( direction == 3 )
+            else if ( direction == Left )
                 current = imageLeft;
-            else if ( direction == 4 )
+            else if ( direction == Right )
                 current = imageRight;
 
             e.Graphics.DrawImage( current, bound.X, bound.Y );

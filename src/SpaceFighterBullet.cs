@@ -27,7 +27,7 @@ namespace _dorriro
             bound.Y -= 10;
             // Removed once it is fully above the screen, taking a 40-pixel sprite height.
             if ( bound.Y < -40 )
-                removed = 5;
+                removed = Removed;
         }
 
 		#region Collide
@@ -38,8 +38,8 @@ namespace _dorriro
         public override void collide( Alien a )
         {
             // The bullet and the alien it hits are both marked removed.
-            removed = 5;
-            a.setState(5);
+            removed = Removed;
+            a.setState(Removed);
         }
 
 		public override void collide( Bullet bt )

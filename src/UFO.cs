@@ -52,8 +52,8 @@ namespace _dorriro
         #region Collide
         public override void collide( Hero h )
         {
-            // Touching a UFO puts the fighter in state 5, the dying state.
-            h.setState(5);
+            // Touching a UFO puts the fighter in the Removed state, the dying state.
+            h.setState(Removed);
         }
 
         public override void collide( Alien a )
