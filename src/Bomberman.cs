@@ -39,7 +39,7 @@ namespace _dorriro
         }
         public override void collide( Bullet bt )
         {
-            bt.collide( this ); ;
+            bt.collide( this );
         }
         public override void collide( HardObstacle ho )
         {
@@ -49,5 +49,5 @@ namespace _dorriro
         {
             so.collide( this );
         }
-    } // end Hero
+    } // end Bomberman
 }

@@ -58,7 +58,7 @@ namespace _dorriro{
 			game1.Size = new Size(150, 80);
 			game1.TabIndex = 0;
 			game1.Text = "Game1 Bomberman";
-			game1.Click += new System.EventHandler(this.button1_Click);
+			game1.Click += new System.EventHandler(this.game1_Click);
 
 			game2.BackColor = Color.GreenYellow;
 			game2.Font = new Font("Arial Black", 12F, FontStyle.Regular, GraphicsUnit.Point, ((Byte)(136)));
@@ -67,7 +67,7 @@ namespace _dorriro{
 			game2.Size = new Size(150, 80);
 			game2.TabIndex = 1;
 			game2.Text = "Game2 SpaceFighter";
-			game2.Click += new System.EventHandler(this.button2_Click);
+			game2.Click += new System.EventHandler(this.game2_Click);
 
 			label1.Font = new Font("Arial", 15.75F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, ((Byte)(0)));
 			label1.ForeColor = SystemColors.ActiveCaption;
@@ -108,14 +108,14 @@ namespace _dorriro{
 		/// Builds the maze bombing game. The factory decides both the game and the blocks in its
 		/// maze, and the maze must exist before prepare reads it.
 		/// </summary>
-		private void button1_Click(object sender, System.EventArgs e){
+		private void game1_Click(object sender, System.EventArgs e){
 			MazeFactory factory = new BombermanFactory();
 			game = factory.createGame();
 			maze = game.createMaze(factory);
 			prepare();
 		}
 
-		private void button2_Click(object sender, System.EventArgs e){
+		private void game2_Click(object sender, System.EventArgs e){
 			MazeFactory factory = new FighterFactory();
 			game = factory.createGame();
 			maze = game.createMaze(factory);

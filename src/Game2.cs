@@ -26,7 +26,7 @@ namespace _dorriro
 			HardObstacle ho;
 			SoftObstacle so;
 
-			Random rm = new Random();
+			Random random = new Random();
 			bool[,] hard = new bool[15,15];
 			
             // Static alien counters are reset so a new maze starts at one alien and none counted.
@@ -42,7 +42,7 @@ namespace _dorriro
 					
 				if ( !(i>=6 && i<=8 && j>=9 && j<=13) )
 				{
-					double d = rm.NextDouble();
+					double d = random.NextDouble();
 					
 					// About 10% of cells get a hard obstacle and 30% a soft one; the two ranges
 					// never overlap.
@@ -61,14 +61,14 @@ namespace _dorriro
 				}
 			
 //			敌人
-			int num = rm.Next();
+			int num = random.Next();
 			int x,y;
 			x=num%15;y=(num/15)%15;
 			// Redraws while the alien would land on a hard obstacle or in the cells kept clear
 			// around the hero.
 			while (hard[x,y] || x>=6 && x<=8 && y>=9 && y<=13)
 			{
-				num = rm.Next();
+				num = random.Next();
 				x=num%15;y=(num/15)%15;
 			}
 			

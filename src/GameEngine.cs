@@ -38,7 +38,7 @@ namespace _dorriro{
 			entry.Visible = false;
 			timer = new Timer(components);
 			timer.Interval = interval;
-			timer.Tick += new System.EventHandler(Timer_Click);
+			timer.Tick += new System.EventHandler(Timer_Tick);
 			timer.Start();
 		}
 		
@@ -199,7 +199,7 @@ namespace _dorriro{
 			moved = true;
 		}
 
-		protected void Timer_Click(object sender, System.EventArgs e){
+		protected void Timer_Tick(object sender, System.EventArgs e){
 			// Turns on double buffering, then invalidates so the form repaints on every tick.
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint|ControlStyles.DoubleBuffer|ControlStyles.UserPaint,true);
 			UpdateStyles();

@@ -54,5 +54,5 @@ namespace _dorriro
             so.collide( this );
         }
 
-    }//end Hero
+    }//end SpaceFighter
 }
