@@ -2,9 +2,9 @@ using NUnit.Framework;
 
 namespace _dorriro
 {
-	[TestFixtureAttribute] public class Collision
+	[TestFixture] public class Collision
 	{
-		[TestAttribute] public void Collide()
+		[Test] public void Collide()
 		{
 			// Objects at (50,50) and (100,100) are expected not to collide.
 			GameEngine p = new GameEngine();

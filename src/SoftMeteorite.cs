@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using NUnit.Framework;
 
 namespace _dorriro
 {
@@ -52,7 +51,6 @@ namespace _dorriro
 		
 		public override void  collide(Alien a)
 		{
-			return ;
 		}
 		
 		/// <summary>
